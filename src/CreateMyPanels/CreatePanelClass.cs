@@ -51,7 +51,7 @@ namespace CreateMyPanels
                 Size = Autodesk.Windows.RibbonItemSize.Large,
                 Orientation = Orientation.Horizontal,
                 CommandHandler = new AddCommandHandler(),
-                CommandParameter = "SCEntryDevice",
+                CommandParameter = "SCEntryDevice ",
             };
             // 新增设备
             Autodesk.Windows.RibbonButton btn21 = CreateButton("新增\n设备", "SCEntryDevice", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.addDevice));
@@ -107,7 +107,7 @@ namespace CreateMyPanels
                 Size = Autodesk.Windows.RibbonItemSize.Large,
                 Orientation = Orientation.Horizontal,
                 CommandHandler = new AddCommandHandler(),
-                CommandParameter = "SC_LAYER_MANAGER_WIN_Show",
+                CommandParameter = "SC_LAYER_MANAGER_WIN_Show ",
             };
             // 图层管理
             Autodesk.Windows.RibbonButton btn21 = CreateButton("图层\n管理", "SC_LAYER_MANAGER_WIN_Show", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.layerManage));
@@ -193,7 +193,7 @@ namespace CreateMyPanels
                 Size = Autodesk.Windows.RibbonItemSize.Standard,
                 Orientation = Orientation.Horizontal,
                 CommandHandler = new AddCommandHandler(),
-                CommandParameter = "SCDeleteName",
+                CommandParameter = "SCDeleteName ",
             };
             (btn32.Items as List<Autodesk.Windows.RibbonItem>).Add(CreateSmallButton("删除名称", "SCDeleteName", Orientation.Horizontal,
                 AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.DeleteName),
@@ -214,7 +214,7 @@ namespace CreateMyPanels
                 Size = Autodesk.Windows.RibbonItemSize.Standard,
                 Orientation = Orientation.Horizontal,
                 CommandHandler = new AddCommandHandler(),
-                CommandParameter = "SCDeleteSerialNumber",
+                CommandParameter = "SCDeleteSerialNumber ",
             };
             (btn33.Items as List<Autodesk.Windows.RibbonItem>).Add(CreateSmallButton("删除编号", "SCDeleteSerialNumber", Orientation.Horizontal,
             AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.DeleteSerialNum),
@@ -260,7 +260,7 @@ namespace CreateMyPanels
                 Size = Autodesk.Windows.RibbonItemSize.Large,
                 Orientation = Orientation.Horizontal,
                 CommandHandler = new AddCommandHandler(),
-                CommandParameter = "SCOneClickMapping",
+                CommandParameter = "SCOneClickMapping ",
             };
             // 一键分图
             Autodesk.Windows.RibbonButton btn11 = CreateButton("一键\n分图", "SCOneClickMapping", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.ClickSlipPic));
@@ -281,7 +281,7 @@ namespace CreateMyPanels
                 Size = Autodesk.Windows.RibbonItemSize.Large,
                 Orientation = Orientation.Horizontal,
                 CommandHandler = new AddCommandHandler(),
-                CommandParameter = "SCCreateLegendParamsMainly",
+                CommandParameter = "SCCreateLegendParamsMainly ",
             };
             // The first drop-down entry repeats the split button's own command, so that command
             // can be picked from the list as well as from the button face.
@@ -306,7 +306,7 @@ namespace CreateMyPanels
                 Size = Autodesk.Windows.RibbonItemSize.Large,
                 Orientation = Orientation.Horizontal,
                 CommandHandler = new AddCommandHandler(),
-                CommandParameter = "SCCreateElecTronDim",
+                CommandParameter = "SCCreateElecTronDim ",
             };
             // 电气标注
             Autodesk.Windows.RibbonButton btn31 = CreateButton("机电\n标注", "SCCreateElecTronDim", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.LegendMark));
@@ -396,7 +396,7 @@ namespace CreateMyPanels
                 Size = Autodesk.Windows.RibbonItemSize.Large,
                 Orientation = Orientation.Horizontal,
                 CommandHandler = new AddCommandHandler(),
-                CommandParameter = "SCMaterialSysCreateElevationDrawing",
+                CommandParameter = "SCMaterialSysCreateElevationDrawing ",
             };
             // 立面图
             Autodesk.Windows.RibbonButton btn21 = CreateButton("立面\n 图", "SCMaterialSysCreateElevationDrawing", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.ElevationView));
@@ -434,7 +434,7 @@ namespace CreateMyPanels
                 Size = Autodesk.Windows.RibbonItemSize.Large,
                 Orientation = Orientation.Horizontal,
                 CommandHandler = new AddCommandHandler(),
-                CommandParameter = "SC_CREATE_WALL_WIN_Show",
+                CommandParameter = "SC_CREATE_WALL_WIN_Show ",
             };
             // 三维墙体
             Autodesk.Windows.RibbonButton btn11 = CreateButton("三维\n墙体", "SC_CREATE_WALL_WIN_Show", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.three_DWalls));
@@ -467,7 +467,7 @@ namespace CreateMyPanels
                 Size = Autodesk.Windows.RibbonItemSize.Large,
                 Orientation = Orientation.Horizontal,
                 CommandHandler = new AddCommandHandler(),
-                CommandParameter = "SCShowHideAuxiliaryLayer",
+                CommandParameter = "SCShowHideAuxiliaryLayer ",
             };
             Autodesk.Windows.RibbonButton btn21 = CreateButton("显/隐\n辅助", "SCShowHideAuxiliaryLayer", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.ShowHideAuxiliary));
             Autodesk.Windows.RibbonButton btn22 = CreateButton("显/隐\n天花灯", "SCShowHideCeilingLampLayer", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.ceilingLamp));
@@ -490,7 +490,7 @@ namespace CreateMyPanels
                 Size = Autodesk.Windows.RibbonItemSize.Large,
                 Orientation = Orientation.Horizontal,
                 CommandHandler = new AddCommandHandler(),
-                CommandParameter = "SCCreateOrdinaryCamer",
+                CommandParameter = "SCCreateOrdinaryCamer ",
             };
             Autodesk.Windows.RibbonButton btn41 = CreateButton("创建\n相机", "SCCreateOrdinaryCamer", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.CreateCamera));
             Autodesk.Windows.RibbonButton btn42 = CreateButton("动画\n相机", "SCCreateAnimalCamer", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.AnimationCamera));
@@ -547,10 +547,7 @@ namespace CreateMyPanels
             btn.Orientation = orientation;
             btn.CommandHandler = new AddCommandHandler();
             // The command name gets one trailing space before it reaches the handler. Every button
-            // built here carries it. The split buttons built inline set their CommandParameter
-            // without it, so the main part of a split button and its matching drop-down entry hand
-            // the handler strings that differ by that space. Keep this in mind before changing
-            // either side.
+            // built here carries it.
             btn.CommandParameter = command + " ";
             return btn;
         }

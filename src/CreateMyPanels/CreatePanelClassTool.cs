@@ -34,10 +34,9 @@ namespace CreateMyPanels
             panelSplitButton.Size = RibbonItemSize.Large;
             panelSplitButton.Orientation = System.Windows.Controls.Orientation.Horizontal;
             panelSplitButton.CommandHandler = new AddCommandHandler();
-            // This parameter is the bare command name with no trailing space, unlike the ones
-            // built by CreateButton. A click on the split button itself runs this command, while
-            // the two items in its drop-down carry their own parameters.
-            panelSplitButton.CommandParameter = "SCToolBarCreateText";
+            // A click on the split button itself runs this command, while the two items in its
+            // drop-down carry their own parameters.
+            panelSplitButton.CommandParameter = "SCToolBarCreateText ";
             var normalTextButton = CreateButton("创建\n文字", "SCToolBarCreateText", System.Windows.Controls.Orientation.Horizontal, null, 
                 ImageHelper.ImageSourceForBitmap(Resources.Tool_base_2));
             var threeDTextButton = CreateButton("立体\n文字", "SCToolBarCreate3DText", System.Windows.Controls.Orientation.Horizontal, null, 
