@@ -289,13 +289,13 @@ namespace CreateMyPanels
             // 手动参数表
             Autodesk.Windows.RibbonButton btn22 = CreateButton("手动\n参数", "SCCreateManuallyLegendParams", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.LegendParams));
             // This entry shares its label with the manual-parameter button above but sends a
-            // different command. The drop-down shows only the entries added below.
+            // different command.
             Autodesk.Windows.RibbonButton btn23 = CreateButton("手动\n参数", "SCCreateWaterManuallyCombined", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.manuallyElectron));
             Autodesk.Windows.RibbonButton btn24 = CreateButton("参数\n删除", "SCDeleteLegendParams", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.ParamsDelete));
             (btn2.Items as List<Autodesk.Windows.RibbonItem>).Add(btn21);
+            (btn2.Items as List<Autodesk.Windows.RibbonItem>).Add(btn22);
             (btn2.Items as List<Autodesk.Windows.RibbonItem>).Add(btn23);
             (btn2.Items as List<Autodesk.Windows.RibbonItem>).Add(btn24);
-            // Only three of the entries built above are added to this drop-down.
             source.Items.Add(btn2);
             Autodesk.Windows.RibbonSplitButton btn3 = new Autodesk.Windows.RibbonSplitButton()
             {
