@@ -60,10 +60,10 @@ namespace CreateMyPanels
             // 组合设备
             Autodesk.Windows.RibbonButton btn23 = CreateButton("组合\n设备", "SCCombinationDevice", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.tempDevice));
             Autodesk.Windows.RibbonButton btn24 = CreateButton("删除\n配件", "SCDeleteCombinateEquipmentPart", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.DeletePart));
-            (btn2.Items as System.Collections.Generic.List<Autodesk.Windows.RibbonItem>).Add(btn21);
-            (btn2.Items as System.Collections.Generic.List<Autodesk.Windows.RibbonItem>).Add(btn22);
-            (btn2.Items as System.Collections.Generic.List<Autodesk.Windows.RibbonItem>).Add(btn23);
-            (btn2.Items as System.Collections.Generic.List<Autodesk.Windows.RibbonItem>).Add(btn24);
+            btn2.Items.Add(btn21);
+            btn2.Items.Add(btn22);
+            btn2.Items.Add(btn23);
+            btn2.Items.Add(btn24);
 
             // The split button is added last, so it appears to the right of the three library
             // buttons.
@@ -113,8 +113,8 @@ namespace CreateMyPanels
             Autodesk.Windows.RibbonButton btn21 = CreateButton("图层\n管理", "SC_LAYER_MANAGER_WIN_Show", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.layerManage));
             // 切换图层
             Autodesk.Windows.RibbonButton btn22 = CreateButton("切换\n图层", "SC_CHANGE_LAYER_WIN_Show", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.setLayerManage));
-            (btn2.Items as System.Collections.Generic.List<Autodesk.Windows.RibbonItem>).Add(btn21);
-            (btn2.Items as System.Collections.Generic.List<Autodesk.Windows.RibbonItem>).Add(btn22);
+            btn2.Items.Add(btn21);
+            btn2.Items.Add(btn22);
 
             // The layer split button is added before the panel break, so it stays in the visible
             // part of the panel.
@@ -195,12 +195,12 @@ namespace CreateMyPanels
                 CommandHandler = new AddCommandHandler(),
                 CommandParameter = "SCDeleteName ",
             };
-            (btn32.Items as List<Autodesk.Windows.RibbonItem>).Add(CreateSmallButton("删除名称", "SCDeleteName", Orientation.Horizontal,
+            btn32.Items.Add(CreateSmallButton("删除名称", "SCDeleteName", Orientation.Horizontal,
                 AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.DeleteName),
                 AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.DeleteName)));
-            (btn32.Items as List<Autodesk.Windows.RibbonItem>).Add(CreateSmallButton("显示名称", "SCShowDeviceNameLayer", Orientation.Horizontal,
+            btn32.Items.Add(CreateSmallButton("显示名称", "SCShowDeviceNameLayer", Orientation.Horizontal,
                 AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.showNameLayer, 16, 16), AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.showNameLayer, 16, 16)));
-            (btn32.Items as List<Autodesk.Windows.RibbonItem>).Add(CreateSmallButton("隐藏名称", "SCHideDeviceNameLayer", Orientation.Horizontal,
+            btn32.Items.Add(CreateSmallButton("隐藏名称", "SCHideDeviceNameLayer", Orientation.Horizontal,
                 AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.hideNameLayer, 16, 16), AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.hideNameLayer, 16, 16)));
 
             // 删除编号
@@ -216,12 +216,12 @@ namespace CreateMyPanels
                 CommandHandler = new AddCommandHandler(),
                 CommandParameter = "SCDeleteSerialNumber ",
             };
-            (btn33.Items as List<Autodesk.Windows.RibbonItem>).Add(CreateSmallButton("删除编号", "SCDeleteSerialNumber", Orientation.Horizontal,
+            btn33.Items.Add(CreateSmallButton("删除编号", "SCDeleteSerialNumber", Orientation.Horizontal,
             AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.DeleteSerialNum),
             AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.DeleteSerialNum)));
-            (btn33.Items as List<Autodesk.Windows.RibbonItem>).Add(CreateSmallButton("显示编号", "SCShowDeviceSerialLayer", Orientation.Horizontal,
+            btn33.Items.Add(CreateSmallButton("显示编号", "SCShowDeviceSerialLayer", Orientation.Horizontal,
             AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.showSerialLayer, 16, 16), AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.showSerialLayer, 16, 16)));
-            (btn33.Items as List<Autodesk.Windows.RibbonItem>).Add(CreateSmallButton("隐藏编号", "SCHideDeviceSerialLayer", Orientation.Horizontal,
+            btn33.Items.Add(CreateSmallButton("隐藏编号", "SCHideDeviceSerialLayer", Orientation.Horizontal,
             AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.hideSerialLayer, 16, 16), AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.hideSerialLayer, 16, 16)));
 
             // The order here sets the row order, top to bottom: align, delete name, delete number.
@@ -266,8 +266,8 @@ namespace CreateMyPanels
             Autodesk.Windows.RibbonButton btn11 = CreateButton("一键\n分图", "SCOneClickMapping", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.ClickSlipPic));
             // 视口设置
             Autodesk.Windows.RibbonButton btn12 = CreateButton("视口\n设置", "SCViewWindowAlign", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.ViewportSet));
-            (btn1.Items as List<Autodesk.Windows.RibbonItem>).Add(btn11);
-            (btn1.Items as List<Autodesk.Windows.RibbonItem>).Add(btn12);
+            btn1.Items.Add(btn11);
+            btn1.Items.Add(btn12);
 
             // The split button is added to the panel only after its two entries are filled in.
             source.Items.Add(btn1);
@@ -292,10 +292,10 @@ namespace CreateMyPanels
             // different command.
             Autodesk.Windows.RibbonButton btn23 = CreateButton("手动\n参数", "SCCreateWaterManuallyCombined", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.manuallyElectron));
             Autodesk.Windows.RibbonButton btn24 = CreateButton("参数\n删除", "SCDeleteLegendParams", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.ParamsDelete));
-            (btn2.Items as List<Autodesk.Windows.RibbonItem>).Add(btn21);
-            (btn2.Items as List<Autodesk.Windows.RibbonItem>).Add(btn22);
-            (btn2.Items as List<Autodesk.Windows.RibbonItem>).Add(btn23);
-            (btn2.Items as List<Autodesk.Windows.RibbonItem>).Add(btn24);
+            btn2.Items.Add(btn21);
+            btn2.Items.Add(btn22);
+            btn2.Items.Add(btn23);
+            btn2.Items.Add(btn24);
             source.Items.Add(btn2);
             Autodesk.Windows.RibbonSplitButton btn3 = new Autodesk.Windows.RibbonSplitButton()
             {
@@ -311,8 +311,8 @@ namespace CreateMyPanels
             // 电气标注
             Autodesk.Windows.RibbonButton btn31 = CreateButton("机电\n标注", "SCCreateElecTronDim", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.LegendMark));
             Autodesk.Windows.RibbonButton btn32 = CreateButton("删除\n标注", "SCDeleteElecTronDim", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.MarkDelete));
-            (btn3.Items as List<Autodesk.Windows.RibbonItem>).Add(btn31);
-            (btn3.Items as List<Autodesk.Windows.RibbonItem>).Add(btn32);
+            btn3.Items.Add(btn31);
+            btn3.Items.Add(btn32);
             // The annotation drop-down holds the create and delete commands, with create on the
             // face.
             source.Items.Add(btn3);
@@ -401,8 +401,8 @@ namespace CreateMyPanels
             // 立面图
             Autodesk.Windows.RibbonButton btn21 = CreateButton("立面\n 图", "SCMaterialSysCreateElevationDrawing", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.ElevationView));
             Autodesk.Windows.RibbonButton btn22 = CreateButton("立面\n 索引", "SCMaterialSysInsertElevationIndex", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.Index));
-            (btn2.Items as List<Autodesk.Windows.RibbonItem>).Add(btn21);
-            (btn2.Items as List<Autodesk.Windows.RibbonItem>).Add(btn22);
+            btn2.Items.Add(btn21);
+            btn2.Items.Add(btn22);
             // The elevation split button sits between the electrical system button and the
             // three-view button.
             source.Items.Add(btn2);
@@ -448,12 +448,12 @@ namespace CreateMyPanels
             // buttons use.
             Autodesk.Windows.RibbonButton btn16 = CreateButton("删除\n天花\n灯", "SCDeleteCeilingLamp", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.DeleteSmallpoxLamp));
 
-            (btn1.Items as List<Autodesk.Windows.RibbonItem>).Add(btn11);
-            (btn1.Items as List<Autodesk.Windows.RibbonItem>).Add(btn12);
-            (btn1.Items as List<Autodesk.Windows.RibbonItem>).Add(btn13);
-            (btn1.Items as List<Autodesk.Windows.RibbonItem>).Add(btn14);
-            (btn1.Items as List<Autodesk.Windows.RibbonItem>).Add(btn15);
-            (btn1.Items as List<Autodesk.Windows.RibbonItem>).Add(btn16);
+            btn1.Items.Add(btn11);
+            btn1.Items.Add(btn12);
+            btn1.Items.Add(btn13);
+            btn1.Items.Add(btn14);
+            btn1.Items.Add(btn15);
+            btn1.Items.Add(btn16);
             // All six 3D entries are reached only through this drop-down. The button face sends
             // the wall command.
             source.Items.Add(btn1);
@@ -471,8 +471,8 @@ namespace CreateMyPanels
             };
             Autodesk.Windows.RibbonButton btn21 = CreateButton("显/隐\n辅助", "SCShowHideAuxiliaryLayer", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.ShowHideAuxiliary));
             Autodesk.Windows.RibbonButton btn22 = CreateButton("显/隐\n天花灯", "SCShowHideCeilingLampLayer", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.ceilingLamp));
-            (btn2.Items as List<Autodesk.Windows.RibbonItem>).Add(btn21);
-            (btn2.Items as List<Autodesk.Windows.RibbonItem>).Add(btn22);
+            btn2.Items.Add(btn21);
+            btn2.Items.Add(btn22);
             // The auxiliary drop-down holds two toggles, and its face sends the auxiliary-layer
             // command.
             source.Items.Add(btn2);
@@ -494,8 +494,8 @@ namespace CreateMyPanels
             };
             Autodesk.Windows.RibbonButton btn41 = CreateButton("创建\n相机", "SCCreateOrdinaryCamer", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.CreateCamera));
             Autodesk.Windows.RibbonButton btn42 = CreateButton("动画\n相机", "SCCreateAnimalCamer", Orientation.Horizontal, null, AutoCADToolPalette.ImageHelper.ImageSourceForBitmap(AutoCADToolPalette.Resources.AnimationCamera));
-            (btn4.Items as List<Autodesk.Windows.RibbonItem>).Add(btn41);
-            (btn4.Items as List<Autodesk.Windows.RibbonItem>).Add(btn42);
+            btn4.Items.Add(btn41);
+            btn4.Items.Add(btn42);
 
             // The camera drop-down offers the ordinary and animated camera commands. The face
             // sends the ordinary camera command.
