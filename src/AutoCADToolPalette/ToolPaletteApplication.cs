@@ -1,24 +1,14 @@
-using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.EditorInput;
 using Autodesk.AutoCAD.Runtime;
 using Autodesk.AutoCAD.ApplicationServices;
-using Autodesk.AutoCAD.Colors;
-using Acap = Autodesk.AutoCAD.ApplicationServices.Application;
-using Autodesk.AutoCAD.Windows;
 using System.Collections.Generic;
 using Autodesk.Windows;
 using System.Linq;
 using System;
 using CreateMyPanels;
-using System.Runtime.Versioning;
 using Autodesk.AutoCAD.Ribbon;
 
 // Alias AutoCAD types to avoid conflicts with WPF types
 using AcAp = Autodesk.AutoCAD.ApplicationServices.Application;
-using AcActions = Autodesk.AutoCAD.Windows.ToolPalette.Actions;
-using ToolPalette = Autodesk.AutoCAD.Windows.ToolPalette.ToolPalette;
-using ToolPaletteSet = Autodesk.AutoCAD.Windows.ToolPalette.ToolPaletteSet;
-using AcGeometry = Autodesk.AutoCAD.Geometry;
 
 [assembly: ExtensionApplication(typeof(AutoCADToolPalette.ToolPaletteApplication))]
 [assembly: CommandClass(typeof(AutoCADToolPalette.ToolPaletteApplication))]

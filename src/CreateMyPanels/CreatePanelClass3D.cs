@@ -1,9 +1,5 @@
-using System.Drawing;
-using System.Windows.Media;
-using System.Windows;
 using Autodesk.Windows;
 using AutoCADToolPalette;
-using System.Windows.Controls;
 
 namespace CreateMyPanels
 {
