@@ -350,7 +350,7 @@ namespace AutoCADToolPalette
                 CreatePanelClass.CreatePicManagePanel(),
                 CreatePanelClass.CreateShowManagePanel(),
                 CreatePanelClass.CreateSerialNumberPanel(),
-                CreatePanelClass.CreateLegendPictruePanel(),
+                CreatePanelClass.CreateLegendPicturePanel(),
                 CreatePanelClass.CreateExportPanel(),
                 CreatePanelClass.CreateSystemPicPanel(),
                 CreatePanelClass.CreateThreeDPicPanel(),
@@ -439,7 +439,7 @@ namespace AutoCADToolPalette
 
             var panels = new[]
             {
-                CreatePanelClass3D.VentilationPipcPanel(),
+                CreatePanelClass3D.VentilationPipePanel(),
                 CreatePanelClass3D.PipeModifyManagePanel(),
                 CreatePanelClass3D.ThreeDimensionalViewPanel(),
                 CreatePanelClass3D.CreateCreationPanel()
@@ -481,14 +481,14 @@ namespace AutoCADToolPalette
 
             var panels = new[]
             {
-                CreatePanelClassMateriallSys.CreateLibraryPanel(),
-                CreatePanelClassMateriallSys.CreateArrangementPanel(),
-                CreatePanelClassMateriallSys.CreateBendingPanel(),
-                CreatePanelClassMateriallSys.CreateSheetMetalStoragePanel(),
-                CreatePanelClassMateriallSys.CreateProjectSettingsPanel(),
-                CreatePanelClassMateriallSys.CreateRemnantManagementPanel(),
-                CreatePanelClassMateriallSys.CreateInspectionPanel(),
-                CreatePanelClassMateriallSys.CreatePrintPanel()
+                CreatePanelClassMaterialSys.CreateLibraryPanel(),
+                CreatePanelClassMaterialSys.CreateArrangementPanel(),
+                CreatePanelClassMaterialSys.CreateBendingPanel(),
+                CreatePanelClassMaterialSys.CreateSheetMetalStoragePanel(),
+                CreatePanelClassMaterialSys.CreateProjectSettingsPanel(),
+                CreatePanelClassMaterialSys.CreateRemnantManagementPanel(),
+                CreatePanelClassMaterialSys.CreateInspectionPanel(),
+                CreatePanelClassMaterialSys.CreatePrintPanel()
             };
 
             foreach (var p in panels)

@@ -233,7 +233,7 @@ namespace CreateMyPanels
         /// <summary>
         /// 机电图
         /// </summary>
-        public static Autodesk.Windows.RibbonPanel CreateLegendPictruePanel()
+        public static Autodesk.Windows.RibbonPanel CreateLegendPicturePanel()
         {
             #region 机电图
             Autodesk.Windows.RibbonPanel panel = new Autodesk.Windows.RibbonPanel();

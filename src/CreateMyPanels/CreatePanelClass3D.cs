@@ -9,7 +9,7 @@ namespace CreateMyPanels
         /// 风管构件panel
         /// </summary>
         /// <returns></returns>
-        public static RibbonPanel VentilationPipcPanel()
+        public static RibbonPanel VentilationPipePanel()
         {
             // Every panel gets a fresh RibbonPanelSource. The Title is the caption shown under the
             // panel's buttons.

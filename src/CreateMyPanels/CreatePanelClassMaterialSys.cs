@@ -7,7 +7,7 @@ namespace CreateMyPanels
     /// <summary>
     /// 生成钣金面板类
     /// </summary>
-    internal class CreatePanelClassMateriallSys
+    internal class CreatePanelClassMaterialSys
     {
         /// <summary>
         /// 钣金图库
