@@ -35,17 +35,17 @@ namespace AutoCADToolPalette
         /// Only panels and tabs made by this class are tracked, so cleanup never removes ribbon
         /// content that belongs to others.
         /// </summary>
-        private static List<RibbonTab> _createdTabs1 = new List<RibbonTab>();
-        private static List<RibbonPanel> _createdPanels1 = new List<RibbonPanel>();
+        private static List<RibbonTab> _createdMerchantSpaceTabs = new List<RibbonTab>();
+        private static List<RibbonPanel> _createdMerchantSpacePanels = new List<RibbonPanel>();
 
-        private static List<RibbonTab> _createdTabs2 = new List<RibbonTab>();
-        private static List<RibbonPanel> _createdPanels2 = new List<RibbonPanel>();
+        private static List<RibbonTab> _createdMerchantToolsTabs = new List<RibbonTab>();
+        private static List<RibbonPanel> _createdMerchantToolsPanels = new List<RibbonPanel>();
 
-        private static List<RibbonTab> _createdTabs3 = new List<RibbonTab>();
-        private static List<RibbonPanel> _createdPanels3 = new List<RibbonPanel>();
+        private static List<RibbonTab> _createdVentilationTabs = new List<RibbonTab>();
+        private static List<RibbonPanel> _createdVentilationPanels = new List<RibbonPanel>();
 
-        private static List<RibbonTab> _createdTabs4 = new List<RibbonTab>();
-        private static List<RibbonPanel> _createdPanels4 = new List<RibbonPanel>();
+        private static List<RibbonTab> _createdSheetMetalTabs = new List<RibbonTab>();
+        private static List<RibbonPanel> _createdSheetMetalPanels = new List<RibbonPanel>();
 
         private Autodesk.AutoCAD.Ribbon.RibbonPaletteSet _ribbonPaletteSet;
         private const string MerchantSpaceTabId = "ID_SHANGCHUMENUBAR";
@@ -316,13 +316,13 @@ namespace AutoCADToolPalette
         {
             // Tabs are appended in this order, so the main space tab is added last and sits after
             // the other three.
-            CreateRibbon4();
-            CreateRibbon2();
-            CreateRibbon3();
-            CreateRibbon1();
+            CreateSheetMetalRibbon();
+            CreateMerchantToolsRibbon();
+            CreateVentilationRibbon();
+            CreateMerchantSpaceRibbon();
         }
 
-        private void CreateRibbon1()
+        private void CreateMerchantSpaceRibbon()
         {
             var ribbonControl = ComponentManager.Ribbon;
             if (ribbonControl == null)
@@ -364,15 +364,15 @@ namespace AutoCADToolPalette
                 if (p != null)
                 {
                     tab.Panels.Add(p);
-                    _createdPanels1.Add(p);
+                    _createdMerchantSpacePanels.Add(p);
                 }
             }
 
             ribbonControl.Tabs.Add(tab);
-            _createdTabs1.Add(tab);
+            _createdMerchantSpaceTabs.Add(tab);
         }
 
-        private void CreateRibbon2()
+        private void CreateMerchantToolsRibbon()
         {
             var ribbonControl = ComponentManager.Ribbon;
             if (ribbonControl == null)
@@ -408,15 +408,15 @@ namespace AutoCADToolPalette
                 if (p != null)
                 {
                     tab.Panels.Add(p);
-                    _createdPanels2.Add(p);
+                    _createdMerchantToolsPanels.Add(p);
                 }
             }
 
             ribbonControl.Tabs.Add(tab);
-            _createdTabs2.Add(tab);
+            _createdMerchantToolsTabs.Add(tab);
         }
 
-        private void CreateRibbon3()
+        private void CreateVentilationRibbon()
         {
             var ribbonControl = ComponentManager.Ribbon;
             if (ribbonControl == null)
@@ -450,15 +450,15 @@ namespace AutoCADToolPalette
                 if (p != null)
                 {
                     tab.Panels.Add(p);
-                    _createdPanels3.Add(p);
+                    _createdVentilationPanels.Add(p);
                 }
             }
 
             ribbonControl.Tabs.Add(tab);
-            _createdTabs3.Add(tab);
+            _createdVentilationTabs.Add(tab);
         }
 
-        private void CreateRibbon4()
+        private void CreateSheetMetalRibbon()
         {
             var ribbonControl = ComponentManager.Ribbon;
             if (ribbonControl == null)
@@ -496,33 +496,33 @@ namespace AutoCADToolPalette
                 if (p != null)
                 {
                     tab.Panels.Add(p);
-                    _createdPanels4.Add(p);
+                    _createdSheetMetalPanels.Add(p);
                 }
             }
 
             ribbonControl.Tabs.Add(tab);
-            _createdTabs4.Add(tab);
+            _createdSheetMetalTabs.Add(tab);
         }
 
         private void CleanupAllRibbons()
         {
-            CleanupRibbon1();
-            CleanupRibbon2();
-            CleanupRibbon3();
-            CleanupRibbon4();
+            CleanupMerchantSpaceRibbon();
+            CleanupMerchantToolsRibbon();
+            CleanupVentilationRibbon();
+            CleanupSheetMetalRibbon();
 
             var ribbonControl = ComponentManager.Ribbon;
             ribbonControl?.UpdateLayout();
         }
 
-        public void CleanupRibbon1()
+        public void CleanupMerchantSpaceRibbon()
         {
             var ribbonControl = ComponentManager.Ribbon;
             if (ribbonControl == null) return;
 
             // The list is copied before the loop; each panel is removed from the first tab that
             // holds it.
-            foreach (var createdPanel in _createdPanels1.ToList())
+            foreach (var createdPanel in _createdMerchantSpacePanels.ToList())
             {
                 foreach (var tab in ribbonControl.Tabs)
                 {
@@ -535,24 +535,24 @@ namespace AutoCADToolPalette
             }
             // Cleared even for panels not found, so entries for tabs the workspace already dropped
             // do not accumulate.
-            _createdPanels1.Clear();
+            _createdMerchantSpacePanels.Clear();
 
-            foreach (var createdTab in _createdTabs1.ToList())
+            foreach (var createdTab in _createdMerchantSpaceTabs.ToList())
             {
                 if (ribbonControl.Tabs.Contains(createdTab))
                 {
                     ribbonControl.Tabs.Remove(createdTab);
                 }
             }
-            _createdTabs1.Clear();
+            _createdMerchantSpaceTabs.Clear();
         }
 
-        public void CleanupRibbon2()
+        public void CleanupMerchantToolsRibbon()
         {
             var ribbonControl = ComponentManager.Ribbon;
             if (ribbonControl == null) return;
 
-            foreach (var createdPanel in _createdPanels2.ToList())
+            foreach (var createdPanel in _createdMerchantToolsPanels.ToList())
             {
                 foreach (var tab in ribbonControl.Tabs)
                 {
@@ -563,24 +563,24 @@ namespace AutoCADToolPalette
                     }
                 }
             }
-            _createdPanels2.Clear();
+            _createdMerchantToolsPanels.Clear();
 
-            foreach (var createdTab in _createdTabs2.ToList())
+            foreach (var createdTab in _createdMerchantToolsTabs.ToList())
             {
                 if (ribbonControl.Tabs.Contains(createdTab))
                 {
                     ribbonControl.Tabs.Remove(createdTab);
                 }
             }
-            _createdTabs2.Clear();
+            _createdMerchantToolsTabs.Clear();
         }
 
-        public void CleanupRibbon3()
+        public void CleanupVentilationRibbon()
         {
             var ribbonControl = ComponentManager.Ribbon;
             if (ribbonControl == null) return;
 
-            foreach (var createdPanel in _createdPanels3.ToList())
+            foreach (var createdPanel in _createdVentilationPanels.ToList())
             {
                 foreach (var tab in ribbonControl.Tabs)
                 {
@@ -591,24 +591,24 @@ namespace AutoCADToolPalette
                     }
                 }
             }
-            _createdPanels3.Clear();
+            _createdVentilationPanels.Clear();
 
-            foreach (var createdTab in _createdTabs3.ToList())
+            foreach (var createdTab in _createdVentilationTabs.ToList())
             {
                 if (ribbonControl.Tabs.Contains(createdTab))
                 {
                     ribbonControl.Tabs.Remove(createdTab);
                 }
             }
-            _createdTabs3.Clear();
+            _createdVentilationTabs.Clear();
         }
 
-        public void CleanupRibbon4()
+        public void CleanupSheetMetalRibbon()
         {
             var ribbonControl = ComponentManager.Ribbon;
             if (ribbonControl == null) return;
 
-            foreach (var createdPanel in _createdPanels4.ToList())
+            foreach (var createdPanel in _createdSheetMetalPanels.ToList())
             {
                 foreach (var tab in ribbonControl.Tabs)
                 {
@@ -619,16 +619,16 @@ namespace AutoCADToolPalette
                     }
                 }
             }
-            _createdPanels4.Clear();
+            _createdSheetMetalPanels.Clear();
 
-            foreach (var createdTab in _createdTabs4.ToList())
+            foreach (var createdTab in _createdSheetMetalTabs.ToList())
             {
                 if (ribbonControl.Tabs.Contains(createdTab))
                 {
                     ribbonControl.Tabs.Remove(createdTab);
                 }
             }
-            _createdTabs4.Clear();
+            _createdSheetMetalTabs.Clear();
         }
 
         [CommandMethod("REINITTOOLBARS")]
