@@ -130,9 +130,9 @@ namespace CreateMyPanels
             // Each row panel stacks its small buttons vertically. Items go on separate rows only
             // because of the RibbonRowBreak entries between them. Without the breaks, the buttons
             // would sit side by side.
-            var RowPanel1 = new RibbonRowPanel();
+            var rowPanel1 = new RibbonRowPanel();
             var rowPanelSource1 = new RibbonSubPanelSource();
-            RowPanel1.Source = rowPanelSource1;
+            rowPanel1.Source = rowPanelSource1;
             // The label keeps a trailing space. The same view icon is passed for both the small
             // and the large image, but CreateSmallButton only uses the first.
             var rButton1 = CreateSmallButton("俯视图 ", "SCModules3DTopViewing", System.Windows.Controls.Orientation.Horizontal,
@@ -142,9 +142,9 @@ namespace CreateMyPanels
             var rButton3 = CreateSmallButton("右视图 ", "SCModules3DRightViewing", System.Windows.Controls.Orientation.Horizontal,
                ImageHelper.ImageSourceForBitmap(Resources.view_3, 0, 0), ImageHelper.ImageSourceForBitmap(Resources.view_3, 0, 0));
 
-            var RowPanel2 = new RibbonRowPanel();
+            var rowPanel2 = new RibbonRowPanel();
             var rowPanelSource2 = new RibbonSubPanelSource();
-            RowPanel2.Source = rowPanelSource2;
+            rowPanel2.Source = rowPanelSource2;
             var rButton4 = CreateSmallButton("轴测图 ", "SCModules3DViewing", System.Windows.Controls.Orientation.Horizontal,
                ImageHelper.ImageSourceForBitmap(Resources.view_4, 0, 0), ImageHelper.ImageSourceForBitmap(Resources.view_4, 0, 0));
             var rButton5 = CreateSmallButton("前视图 ", "SCModules3DFrontViewing", System.Windows.Controls.Orientation.Horizontal,
@@ -152,23 +152,23 @@ namespace CreateMyPanels
             var rButton6 = CreateSmallButton("后视图 ", "SCModules3DBackViewing", System.Windows.Controls.Orientation.Horizontal,
                ImageHelper.ImageSourceForBitmap(Resources.view_6, 0, 0), ImageHelper.ImageSourceForBitmap(Resources.view_6, 0, 0));
 
-            RowPanel1.Source.Items.Add(rButton1);
+            rowPanel1.Source.Items.Add(rButton1);
             // A break between two buttons starts a new row. No break follows the last button, so
             // no empty row is added.
-            RowPanel1.Source.Items.Add(new RibbonRowBreak());
-            RowPanel1.Source.Items.Add(rButton2);
-            RowPanel1.Source.Items.Add(new RibbonRowBreak());
-            RowPanel1.Source.Items.Add(rButton3);
-            RowPanel2.Source.Items.Add(rButton4);
-            RowPanel2.Source.Items.Add(new RibbonRowBreak());
-            RowPanel2.Source.Items.Add(rButton5);
-            RowPanel2.Source.Items.Add(new RibbonRowBreak());
-            RowPanel2.Source.Items.Add(rButton6);
+            rowPanel1.Source.Items.Add(new RibbonRowBreak());
+            rowPanel1.Source.Items.Add(rButton2);
+            rowPanel1.Source.Items.Add(new RibbonRowBreak());
+            rowPanel1.Source.Items.Add(rButton3);
+            rowPanel2.Source.Items.Add(rButton4);
+            rowPanel2.Source.Items.Add(new RibbonRowBreak());
+            rowPanel2.Source.Items.Add(rButton5);
+            rowPanel2.Source.Items.Add(new RibbonRowBreak());
+            rowPanel2.Source.Items.Add(rButton6);
             // This separator splits the two three-row columns. The large display-switch button is
             // added after them, so it appears to their right.
-            rpanel.Source.Items.Add(RowPanel1);
+            rpanel.Source.Items.Add(rowPanel1);
             rpanel.Source.Items.Add(new RibbonSeparator());
-            rpanel.Source.Items.Add(RowPanel2);
+            rpanel.Source.Items.Add(rowPanel2);
 
             // A large button is placed outside the row panels, so it spans the full panel height.
             var rButton7 = CreateButton("显示", "SCModules3DViewSwitching", System.Windows.Controls.Orientation.Vertical,

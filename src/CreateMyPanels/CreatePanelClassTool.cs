@@ -99,13 +99,13 @@ namespace CreateMyPanels
             rowPanelSource1.Items.Add(rowPanelButton3);
 
 
-            var PanelButton2 = CreateButton("移动", "SCToolBarMoveObject", System.Windows.Controls.Orientation.Vertical, null,
+            var panelButton2 = CreateButton("移动", "SCToolBarMoveObject", System.Windows.Controls.Orientation.Vertical, null,
                 ImageHelper.ImageSourceForBitmap(Resources.Tool_modify_5));
-            var PanelButton3 = CreateButton("复制", "SCToolBarCopyObject", System.Windows.Controls.Orientation.Vertical, null,
+            var panelButton3 = CreateButton("复制", "SCToolBarCopyObject", System.Windows.Controls.Orientation.Vertical, null,
                 ImageHelper.ImageSourceForBitmap(Resources.Tool_modify_6));
-            var PanelButton4 = CreateButton("旋转", "SCToolBarRorateObject", System.Windows.Controls.Orientation.Vertical, null,
+            var panelButton4 = CreateButton("旋转", "SCToolBarRorateObject", System.Windows.Controls.Orientation.Vertical, null,
                 ImageHelper.ImageSourceForBitmap(Resources.Tool_modify_7));
-            var PanelButton5 = CreateButton("批量\n修改", "SCToolBarBatchModifyObject", System.Windows.Controls.Orientation.Vertical, null,
+            var panelButton5 = CreateButton("批量\n修改", "SCToolBarBatchModifyObject", System.Windows.Controls.Orientation.Vertical, null,
                 ImageHelper.ImageSourceForBitmap(Resources.Tool_modify_8));
 
             RibbonRowPanel rowPanel2 = new RibbonRowPanel();
@@ -129,13 +129,13 @@ namespace CreateMyPanels
             panel.Source.Items.Add(new RibbonSeparator());
             panel.Source.Items.Add(rowPanel1);
             panel.Source.Items.Add(new RibbonSeparator());
-            panel.Source.Items.Add(PanelButton2);
+            panel.Source.Items.Add(panelButton2);
             panel.Source.Items.Add(new RibbonSeparator());
-            panel.Source.Items.Add(PanelButton3);
+            panel.Source.Items.Add(panelButton3);
             panel.Source.Items.Add(new RibbonSeparator());
-            panel.Source.Items.Add(PanelButton4);
+            panel.Source.Items.Add(panelButton4);
             panel.Source.Items.Add(new RibbonSeparator());
-            panel.Source.Items.Add(PanelButton5);
+            panel.Source.Items.Add(panelButton5);
             panel.Source.Items.Add(new RibbonSeparator());
             panel.Source.Items.Add(rowPanel2);
             return panel;
